@@ -25,6 +25,7 @@ namespace DotNetInstallerLib.Tests
 		public void MissingFileGivesFalse()
 		{
 			Assert.False(installer.InstallAssembly("missing.dll", true));
+			Assert.False(installer.InstallAssembly("", true));
 			Assert.False(installer.RegisterAssemblyForCOM("missing.dll", true));
 		}
 	}

@@ -30,7 +30,7 @@ namespace DotNetInstallerLib
 				{
 					RegistrationServices regAssembly = new RegistrationServices();
 					AssemblyRegistrationFlags flags = new AssemblyRegistrationFlags();
-					return regAssembly.RegisterAssembly(assem, flags);
+					return bInstall ? regAssembly.RegisterAssembly(assem, flags) : regAssembly.UnregisterAssembly(assem);
 				}
 			}
 			catch(ArgumentException)
@@ -68,6 +68,7 @@ namespace DotNetInstallerLib
 			}
 			catch(ArgumentException)
 			{
+				return false;
 			}
 			catch(Exception e)
 			{
