@@ -29,8 +29,7 @@ namespace DotNetInstallerLib
 				if (assem != null)
 				{
 					RegistrationServices regAssembly = new RegistrationServices();
-					AssemblyRegistrationFlags flags = new AssemblyRegistrationFlags();
-					return bInstall ? regAssembly.RegisterAssembly(assem, flags) : regAssembly.UnregisterAssembly(assem);
+					return bInstall ? regAssembly.RegisterAssembly(assem, AssemblyRegistrationFlags.None) : regAssembly.UnregisterAssembly(assem);
 				}
 			}
 			catch(ArgumentException)
