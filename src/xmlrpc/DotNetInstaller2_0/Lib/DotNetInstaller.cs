@@ -28,8 +28,8 @@ namespace DotNetInstallerLib
 
 				if (assem != null)
 				{
-					RegistrationServices regAssembly = new RegistrationServices();
-					return bInstall ? regAssembly.RegisterAssembly(assem, AssemblyRegistrationFlags.None) : regAssembly.UnregisterAssembly(assem);
+					RegistrationServices regServices = new RegistrationServices();
+					return bInstall ? regServices.RegisterAssembly(assem, AssemblyRegistrationFlags.None) : regServices.UnregisterAssembly(assem);
 				}
 			}
 			catch(ArgumentException)
